@@ -228,7 +228,7 @@ namespace AdrTestFree
                 Boolean OkObr = false;
 
 
-                if (!OkStart)
+                if (OkStart)
                 {
                     if (!OkObr)
                     {

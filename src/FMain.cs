@@ -32,7 +32,7 @@ namespace AdrTestFree
         }
         private void fLoadSet() {
             // If the file is missing, pSetAppStart keeps whatever object the caller set.
-            string pr = StartDir + "\\StartSet.xml";
+            string pr = Path.Combine(StartDir, "StartSet.xml");
             if (File.Exists(pr)) {
                 XmlSerializer serializer = new XmlSerializer(typeof(StartSettings));
                 TextReader reader = new StreamReader(pr);
@@ -50,7 +50,7 @@ namespace AdrTestFree
         /// Overwrites StartSet.xml in the program folder with the current settings.
         /// </summary>
         public void fSaveSet() {
-            string pr = StartDir + "\\StartSet.xml";
+            string pr = Path.Combine(StartDir, "StartSet.xml");
             XmlSerializer serializer = new XmlSerializer(typeof(StartSettings));
             TextWriter writer = new StreamWriter(pr);
             serializer.Serialize(writer, pSetAppStart);
@@ -71,7 +71,7 @@ namespace AdrTestFree
             fLoadSet();
             labelRez.Text = "";
             fTestPasw();
-            string bz = StartDir+"\\Baza\\";
+            string bz = Path.Combine(StartDir, "Baza") + Path.DirectorySeparatorChar;
             DataM = new ClDataM(bz);
             DataM.fOpenBaz();
             fInitGrid();
@@ -437,7 +437,7 @@ namespace AdrTestFree
               
             if (pRez != "") {
                 // Image.FromFile throws if the picture file is absent from the Image folder.
-                string pPut = DataM.CurDir + "Image\\" + pRez;
+                string pPut = Path.Combine(DataM.CurDir, "Image", pRez);
                 pictureBox1.Image = Image.FromFile(pPut);
             }
 

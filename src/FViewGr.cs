@@ -295,9 +295,9 @@ namespace AdrTestFree
                //Поиск по всем показателям с равенством по классу и ООН
                sNSpecPol = "(TIP=0)";
                sNSpecPol += fAppUslM("KOD", l);
-               // The first pass accepts a row if either its class or its UN number is an exact
-               // required match.
-               sNSpecPol += " AND (((USL_KLAS=0) AND (KLAS='"+KlassZn+"')) OR " ;
+               // The first pass accepts a row only if both its class and its UN number are exact
+               // required matches.
+               sNSpecPol += " AND (((USL_KLAS=0) AND (KLAS='"+KlassZn+"')) AND " ;
                sNSpecPol += " ((USL_N_OON=0) AND (N_OON='" + NumGr + "')))";
                
               
@@ -413,9 +413,9 @@ namespace AdrTestFree
                  // share a UT, only the first is used.
                  DataM.bsSpZnOp.Position = 0;
                  string FileName = ((System.Data.DataRowView)DataM.bsSpZnOp.Current).Row["FILE_NAME"].ToString();
-                 // The path is built by plain concatenation, so CurDir must already end with a
-                 // separator. With CurDir "C:\App\" and "a.png" this gives "C:\App\Image\a.png".
-                 FileName = DataM.CurDir + "Image\\" + FileName;
+                 // Path.Combine puts the system's separator between CurDir, Image and the name:
+                 // with CurDir "C:\App\" and "a.png" this gives "C:\App\Image\a.png".
+                 FileName = System.IO.Path.Combine(DataM.CurDir, "Image", FileName);
                  // The name is stored even when the file is missing, so clicking the slot still
                  // passes that path to FViewZn.
                  sFnZn1 = FileName;
@@ -436,7 +436,7 @@ namespace AdrTestFree
                {
                  DataM.bsSpZnOp.Position = 0;
                  string FileName = ((System.Data.DataRowView)DataM.bsSpZnOp.Current).Row["FILE_NAME"].ToString();
-                 FileName = DataM.CurDir + "Image\\" + FileName;
+                 FileName = System.IO.Path.Combine(DataM.CurDir, "Image", FileName);
                  sFnZn2 = FileName;
 
                  System.IO.FileInfo ff = new System.IO.FileInfo(FileName);
@@ -456,7 +456,7 @@ namespace AdrTestFree
               {
                 DataM.bsSpZnOp.Position = 0;
                 string FileName = ((System.Data.DataRowView)DataM.bsSpZnOp.Current).Row["FILE_NAME"].ToString();
-                FileName = DataM.CurDir + "Image\\" + FileName;
+                FileName = System.IO.Path.Combine(DataM.CurDir, "Image", FileName);
                 sFnZn3 = FileName;
 
                 System.IO.FileInfo ff = new System.IO.FileInfo(FileName);
@@ -476,7 +476,7 @@ namespace AdrTestFree
               {
                 DataM.bsSpZnOp.Position = 0;
                 string FileName = ((System.Data.DataRowView)DataM.bsSpZnOp.Current).Row["FILE_NAME"].ToString();
-                FileName = DataM.CurDir + "Image\\" + FileName;
+                FileName = System.IO.Path.Combine(DataM.CurDir, "Image", FileName);
                 sFnZn4 = FileName;
 
                 System.IO.FileInfo ff = new System.IO.FileInfo(FileName);

@@ -1,0 +1,79 @@
+using System.Data;
+using System.Windows.Forms;
+using AdrTestFree;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The cargo search of FGetGr and the special provisions of 'Подробнее о грузе', opened from
+    /// FEdPosGr as the program does.
+    /// </summary>
+    public class SlipTests
+    {
+        /// <summary>
+        /// Opens FGetGr through 'Добавить груз' and 'Выбрать...' and hands it to step.
+        /// </summary>
+        static void Search(FMain fm, params System.Action<Form>[] steps)
+        {
+            System.Action<Form>[] all = new System.Action<Form>[steps.Length + 1];
+            all[0] = f => Ui.Click(f, "butGetGr");
+            steps.CopyTo(all, 1);
+            Ui.Run(() => Ui.Click(fm, "butAdd"), all);
+        }
+
+        static string Found(Form g, string box, string text)
+        {
+            Ui.Get<TextBox>(g, "tbF_N_OON").Text = "";
+            Ui.Get<TextBox>(g, "tbF_NAZV").Text = "";
+            Ui.Get<TextBox>(g, box).Text = text;
+            Ui.Click(g, "butViewOll");
+            string s = "";
+            foreach (DataRowView r in FMain.DataM.bsSpGr) s += r.Row["N_OON"] + " ";
+            return s;
+        }
+
+        [Fact]
+        public void DetailsShowOnlyTheProvisionRowOfTheCargosOwnUnNumber()
+        {
+            FMain fm = Ui.Start(Db.Make());
+            string text = null;
+            Search(fm, g => { Found(g, "tbF_N_OON", "1202"); Ui.Click(g, "butViewGr"); },
+                v => text = Ui.Get<RichTextBox>(v, "rtbOpis").Text);
+            Assert.Contains("Специальные положения:\n\nГазойль и дизельное топливо (UN 1202): в транспортном документе указывается код 640K.\n(Спец. положение 640)", text);
+            Assert.DoesNotContain("640D", text);
+            fm.Close();
+        }
+
+        [Fact]
+        public void FullVersionFindsByNameAndUnNumberAfterAnEmptyStart()
+        {
+            FMain fm = Ui.Start(Db.Make());
+            fm.OkDemo = false;
+            string[] found = new string[3];
+            Search(fm, g =>
+            {
+                found[0] = FMain.DataM.bsSpGr.Count.ToString();
+                found[1] = Found(g, "tbF_NAZV", "бензин моторный");
+                found[2] = Found(g, "tbF_N_OON", "008");
+            });
+            Assert.Equal(new[] { "0", "1203 ", "0081 " }, found);
+            fm.Close();
+        }
+
+        [Fact]
+        public void TrialVersionFindsOnlyItsThreeCargos()
+        {
+            FMain fm = Ui.Start(Db.Make());
+            string[] found = new string[3];
+            Search(fm, g =>
+            {
+                found[0] = Found(g, "tbF_NAZV", "");
+                found[1] = Found(g, "tbF_N_OON", "0081");
+                found[2] = Found(g, "tbF_NAZV", "бензин");
+            });
+            Assert.Equal(new[] { "1072 1202 1203 ", "", "1203 " }, found);
+            fm.Close();
+        }
+    }
+}
