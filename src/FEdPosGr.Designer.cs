@@ -62,6 +62,7 @@ namespace AdrTestFree
             this.tbGr.ReadOnly = true;
             this.tbGr.Size = new System.Drawing.Size(440, 20);
             this.tbGr.TabIndex = 1;
+            this.tbGr.TabStop = false;
             // 
             // butGetGr
             // 

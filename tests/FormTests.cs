@@ -49,8 +49,8 @@ namespace Tests
                 + " (2, 2, 0, 10, -1, 500, -1, -1, 2, 'UN 1203', 'LQ');"));
             string text = null;
             Ui.Run(() => Ui.Click(fm, "butRez"), f => text = Ui.Get<RichTextBox>(f, "rtbRez").Text);
-            Assert.StartsWith("Изъятие по п. 1.1.3.6 ДОПОГ\nИзъятие по п. 1.1.3.6 ДОПОГ: количество", text);
-            Assert.Contains("\n\nОграниченные количества (LQ)\nОграниченные количества (глава 3.4 ДОПОГ)", text);
+            Assert.StartsWith("Изъятие по п. 1.1.3.6 ДОПОГ\nКоличество на транспортной единице не превышает предела.", text);
+            Assert.Contains("\n\nОграниченные количества (LQ)\nГлава 3.4 ДОПОГ: упаковки маркируются", text);
             Assert.DoesNotContain("ADR", text);
             Assert.DoesNotContain("Освобожденные", text);
             fm.Close();
