@@ -63,9 +63,7 @@ namespace Tests
             MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
             Image big = null;
             Image empty = new Bitmap(1, 1);
-            Ui.Run(() => Ui.Click(fm, "butAdd"),
-                f => Ui.Click(f, "butGetGr"),
-                g => { Ui.Get<TextBox>(g, "tbF_N_OON").Text = "1072"; Ui.Click(g, "butViewOll"); Ui.Click(g, "butViewGr"); },
+            Ui.Search(fm, g => { Ui.Found(g, "tbF_N_OON", "1072"); Ui.Click(g, "butViewGr"); },
                 v =>
                 {
                     click.Invoke(Ui.Get<PictureBox>(v, "pbZn2"), new object[] { EventArgs.Empty });

@@ -112,13 +112,28 @@ namespace Tests
         }
 
         /// <summary>
-        /// 'Найти' in FGetGr, by UN number, then 'Готово'.
+        /// Opens FGetGr through 'Добавить груз' and 'Выбрать...' and hands it to the steps.
         /// </summary>
-        public static void Choose(Form g, string nOon)
+        public static void Search(FMain fm, params Action<Form>[] steps)
         {
-            Get<TextBox>(g, "tbF_N_OON").Text = nOon;
+            List<Action<Form>> all = new List<Action<Form>>(steps);
+            all.Insert(0, f => Click(f, "butGetGr"));
+            Run(() => Click(fm, "butAdd"), all.ToArray());
+        }
+
+        /// <summary>
+        /// 'Найти' in FGetGr with text in one filter box and the other empty; gives the UN numbers
+        /// found.
+        /// </summary>
+        public static string Found(Form g, string box, string text)
+        {
+            Get<TextBox>(g, "tbF_N_OON").Text = "";
+            Get<TextBox>(g, "tbF_NAZV").Text = "";
+            Get<TextBox>(g, box).Text = text;
             Click(g, "butViewOll");
-            Click(g, "butOk");
+            string s = "";
+            foreach (System.Data.DataRowView r in FMain.DataM.bsSpGr) s += r.Row["N_OON"] + " ";
+            return s;
         }
 
         /// <summary>
@@ -139,7 +154,7 @@ namespace Tests
         {
             Run(() => Click(fm, "butAdd"),
                 f => { Click(f, "butGetGr"); Fill(f, vidTara, kol, val); },
-                g => Choose(g, nOon));
+                g => { Found(g, "tbF_N_OON", nOon); Click(g, "butOk"); });
         }
 
         public static string Rez(FMain fm)

@@ -1,4 +1,3 @@
-using System.Data;
 using System.Windows.Forms;
 using AdrTestFree;
 using Xunit;
@@ -11,34 +10,12 @@ namespace Tests
     /// </summary>
     public class SlipTests
     {
-        /// <summary>
-        /// Opens FGetGr through 'Добавить груз' and 'Выбрать...' and hands it to step.
-        /// </summary>
-        static void Search(FMain fm, params System.Action<Form>[] steps)
-        {
-            System.Action<Form>[] all = new System.Action<Form>[steps.Length + 1];
-            all[0] = f => Ui.Click(f, "butGetGr");
-            steps.CopyTo(all, 1);
-            Ui.Run(() => Ui.Click(fm, "butAdd"), all);
-        }
-
-        static string Found(Form g, string box, string text)
-        {
-            Ui.Get<TextBox>(g, "tbF_N_OON").Text = "";
-            Ui.Get<TextBox>(g, "tbF_NAZV").Text = "";
-            Ui.Get<TextBox>(g, box).Text = text;
-            Ui.Click(g, "butViewOll");
-            string s = "";
-            foreach (DataRowView r in FMain.DataM.bsSpGr) s += r.Row["N_OON"] + " ";
-            return s;
-        }
-
         [Fact]
         public void DetailsShowOnlyTheProvisionRowOfTheCargosOwnUnNumber()
         {
             FMain fm = Ui.Start(Db.Make());
             string text = null;
-            Search(fm, g => { Found(g, "tbF_N_OON", "1202"); Ui.Click(g, "butViewGr"); },
+            Ui.Search(fm, g => { Ui.Found(g, "tbF_N_OON", "1202"); Ui.Click(g, "butViewGr"); },
                 v => text = Ui.Get<RichTextBox>(v, "rtbOpis").Text);
             Assert.Contains("Специальные положения:\n\nГазойль и дизельное топливо (UN 1202): в транспортном документе указывается код 640K.\n(Спец. положение 640)", text);
             Assert.DoesNotContain("640D", text);
@@ -51,11 +28,11 @@ namespace Tests
             FMain fm = Ui.Start(Db.Make());
             fm.OkDemo = false;
             string[] found = new string[3];
-            Search(fm, g =>
+            Ui.Search(fm, g =>
             {
                 found[0] = FMain.DataM.bsSpGr.Count.ToString();
-                found[1] = Found(g, "tbF_NAZV", "бензин моторный");
-                found[2] = Found(g, "tbF_N_OON", "008");
+                found[1] = Ui.Found(g, "tbF_NAZV", "бензин моторный");
+                found[2] = Ui.Found(g, "tbF_N_OON", "008");
             });
             Assert.Equal(new[] { "0", "1203 ", "0081 " }, found);
             fm.Close();
@@ -66,11 +43,11 @@ namespace Tests
         {
             FMain fm = Ui.Start(Db.Make());
             string[] found = new string[3];
-            Search(fm, g =>
+            Ui.Search(fm, g =>
             {
-                found[0] = Found(g, "tbF_NAZV", "");
-                found[1] = Found(g, "tbF_N_OON", "0081");
-                found[2] = Found(g, "tbF_NAZV", "бензин");
+                found[0] = Ui.Found(g, "tbF_NAZV", "");
+                found[1] = Ui.Found(g, "tbF_N_OON", "0081");
+                found[2] = Ui.Found(g, "tbF_NAZV", "бензин");
             });
             Assert.Equal(new[] { "1072 1202 1203 ", "", "1203 " }, found);
             fm.Close();
