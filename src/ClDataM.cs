@@ -98,18 +98,15 @@ namespace AdrTestFree
             // newly chosen file without rebuilding them.
             this.oleDbConnect.ConnectionString = sConStr;
             this.oleDbConnect.Open();
-            // Tables are built only if none exist, which happens when the first open failed before
-            // any table was added. Otherwise the existing tables and adapters are reused and
+            // Each table is built only if it is missing, which happens when the first open failed
+            // before that table was added. The existing tables and adapters are reused and
             // refilled below.
-            if (ds.Tables.Count == 0)
-            {
-                this.ds.Tables.Add(fInitSpGr());
-                this.ds.Tables.Add(fInitSpGrUs());
-                this.ds.Tables.Add(fInitSpZnOp());
-                this.ds.Tables.Add(fInitSpSpecPol());
-                this.ds.Tables.Add(fInitSpPoyasn());
-                this.ds.Tables.Add(fInitSpLQ());
-            }
+            if (!ds.Tables.Contains("SpGr")) this.ds.Tables.Add(fInitSpGr());
+            if (!ds.Tables.Contains("SpGrUs")) this.ds.Tables.Add(fInitSpGrUs());
+            if (!ds.Tables.Contains("SpZnOp")) this.ds.Tables.Add(fInitSpZnOp());
+            if (!ds.Tables.Contains("SpSpecPol")) this.ds.Tables.Add(fInitSpSpecPol());
+            if (!ds.Tables.Contains("SpPoyasn")) this.ds.Tables.Add(fInitSpPoyasn());
+            if (!ds.Tables.Contains("SpLQ")) this.ds.Tables.Add(fInitSpLQ());
             this.fReOpenSpGr(-1);
             this.fReOpenSpGrUs(-1);
             this.fReOpenSpZnOp(-1);

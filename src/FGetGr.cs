@@ -175,8 +175,8 @@ namespace AdrTestFree
                 Ist += dataGridView.Columns["SINON"].Width;
                 // NAZV gets the width left over after the listed columns, minus a 100-pixel
                 // margin. With the default widths, 40+45+70+60+70+250 = 535, so a 760-wide grid
-                // gives NAZV 760-535-100 = 125.
-                dataGridView.Columns["NAZV"].Width = dataGridView.Width - Ist-100;
+                // gives NAZV 760-535-100 = 125; a narrower grid gives NAZV its minimum width.
+                dataGridView.Columns["NAZV"].Width = Math.Max(dataGridView.Columns["NAZV"].MinimumWidth, dataGridView.Width - Ist-100);
             }
         }
 

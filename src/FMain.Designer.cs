@@ -236,8 +236,8 @@ namespace AdrTestFree
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(744, 291);
-            this.Controls.Add(this.panelGo);
             this.Controls.Add(this.panelTabl);
+            this.Controls.Add(this.panelGo);
             this.Name = "FMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Определение режима перевозки опасного груза";

@@ -408,6 +408,7 @@ namespace AdrTestFree
                 }
                
             }
+            if (pictureBox1.Image != null) pictureBox1.Image.Dispose();
             pictureBox1.Image = null;
             labelRez.Text = "";
             butRez.Visible = false;

@@ -356,6 +356,7 @@ namespace AdrTestFree
                  {
                    rtbOpis.SelectionIndent = 10;
                    rtbOpis.SelectionFont = new Font(this.Font.Name, this.Font.Size, FontStyle.Regular);
+                   rtbOpis.SelectionColor = Color.FromName("Black");
                    
                    //Обычный текст
                    rtbOpis.AppendText(i.Row["NAZV"].ToString());
@@ -532,6 +533,10 @@ namespace AdrTestFree
             {
                 components.Dispose();
             }
+            // A PictureBox does not dispose its Image, so the signs loaded from file are released here.
+            if (disposing)
+                foreach (PictureBox pb in new PictureBox[] { pbZn1, pbZn2, pbZn3, pbZn4 })
+                    if (pb.Image != null) pb.Image.Dispose();
             base.Dispose(disposing);
         }
 

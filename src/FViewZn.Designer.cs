@@ -17,6 +17,7 @@ namespace AdrTestFree
             {
                 components.Dispose();
             }
+            if (disposing && pbZn.Image != null) pbZn.Image.Dispose();
             base.Dispose(disposing);
         }
 

@@ -56,5 +56,16 @@ namespace Tests
             Assert.StartsWith("Ошибка соединения с базой: ", Ui.Msgs[0]);
             Assert.Equal(0, d.ds.Tables.Count);
         }
+
+        [Fact]
+        public void ReopeningAfterAPartlyFailedOpenBuildsTheMissingTables()
+        {
+            ClDataM d = Open(Db.Make("DROP TABLE SpSpecPol;"));
+            Assert.Equal(3, d.ds.Tables.Count);
+            Ui.Run(() => d.fReOpenBaz(Db.Baza(Db.Make())));
+            Assert.Empty(Ui.Msgs);
+            Assert.Equal(new[] { 12, 0, 8, 15, 30, 8 }, new[] { "SpGr", "SpGrUs", "SpZnOp", "SpSpecPol", "SpPoyasn", "SpLQ" }
+                .Select(n => d.ds.Tables[n].Rows.Count).ToArray());
+        }
     }
 }

@@ -38,6 +38,7 @@ namespace Tests
             Assert.True(open);
             Assert.True(fm.OkDemo);
             Assert.True(Ui.Get<Label>(fm, "lDemo").Visible);
+            Assert.Equal(Ui.Get<Panel>(fm, "panelGo").Top, Ui.Get<Panel>(fm, "panelTabl").Bottom);
             Assert.False(File.Exists(Path.Combine(dir, "StartSet.xml")));
             fm.Close();
         }

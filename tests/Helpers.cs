@@ -83,9 +83,12 @@ namespace Tests
                     else f.Close();
                 }
             };
+            // An exception in the program's message loop fails the test instead of opening Mono's dialog.
+            System.Threading.ThreadExceptionEventHandler failed = delegate(object s, System.Threading.ThreadExceptionEventArgs e) { error = e.Exception; };
+            Application.ThreadException += failed;
             t.Start();
             try { start(); }
-            finally { t.Stop(); t.Dispose(); }
+            finally { t.Stop(); t.Dispose(); Application.ThreadException -= failed; }
             if (error != null) throw new Exception("step failed", error);
             if (queue.Count > 0) throw new Exception(queue.Count + " dialog(s) did not open");
         }

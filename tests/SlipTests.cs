@@ -42,14 +42,17 @@ namespace Tests
         public void TrialVersionFindsOnlyItsThreeCargos()
         {
             FMain fm = Ui.Start(Db.Make());
-            string[] found = new string[3];
+            string[] found = new string[4];
             Ui.Search(fm, g =>
             {
                 found[0] = Ui.Found(g, "tbF_NAZV", "");
                 found[1] = Ui.Found(g, "tbF_N_OON", "0081");
                 found[2] = Ui.Found(g, "tbF_NAZV", "бензин");
+                g.WindowState = FormWindowState.Normal;
+                g.Width = 400;
+                found[3] = Ui.Get<DataGridView>(g, "dataGridView").Columns["NAZV"].Width.ToString();
             });
-            Assert.Equal(new[] { "1072 1202 1203 ", "", "1203 " }, found);
+            Assert.Equal(new[] { "1072 1202 1203 ", "", "1203 ", "5" }, found);
             fm.Close();
         }
     }
