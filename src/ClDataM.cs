@@ -16,19 +16,19 @@ namespace AdrTestFree
         public string sConStr;// строка подключения
         public OleDbConnection oleDbConnect;
         public DataSet ds;//Для таблиц основной БД
-        public OleDbDataAdapter adapterSpGr;//Для справочника ГРУППЫ ФАКТОРОВ
+        public OleDbDataAdapter adapterSpGr;//Для справочника опасных грузов (таблица ДОПОГ)
         public BindingSource bsSpGr;
 
-        public OleDbDataAdapter adapterSpGrUs;//Для справочника ГРУППЫ УСЛОВИЙ
+        public OleDbDataAdapter adapterSpGrUs;//Для списка проверяемых грузов
         public BindingSource bsSpGrUs;
-        public OleDbDataAdapter adapterSpZnOp;//Для справочника значений опасных и вредных факторов
+        public OleDbDataAdapter adapterSpZnOp;//Для справочника знаков опасности
         public BindingSource bsSpZnOp;
-        public OleDbDataAdapter adapterSpSpecPol;//Для справочника спецодежды
+        public OleDbDataAdapter adapterSpSpecPol;//Для справочника специальных положений
         public BindingSource bsSpSpecPol;
         public OleDbDataAdapter adapterSpPoyasn;//Для справочника пояснений
         public BindingSource bsSpPoyasn;
 
-        public OleDbDataAdapter adapterSpLQ;//Для справочника ликвидационных комиссий
+        public OleDbDataAdapter adapterSpLQ;//Для справочника ограниченных и освобожденных количеств
         public BindingSource bsSpLQ;
 
         /// <summary>
