@@ -161,28 +161,28 @@ namespace AdrTestFree
                 // edit and the context menu read Cells["ID"].
                 dataGridView1.AutoGenerateColumns = false;
 
-                DataGridViewColumn Ncol = new DataGridViewTextBoxColumn();
-                Ncol.DataPropertyName = "ID";
-                Ncol.Name = "ID";
-                Ncol.HeaderText = "ID";
-                Ncol.Width = 30;
-                Ncol.Frozen = true;
-                Ncol.Visible = false;
+                DataGridViewColumn coll_ID = new DataGridViewTextBoxColumn();
+                coll_ID.DataPropertyName = "ID";
+                coll_ID.Name = "ID";
+                coll_ID.HeaderText = "ID";
+                coll_ID.Width = 30;
+                coll_ID.Frozen = true;
+                coll_ID.Visible = false;
 
-                DataGridViewColumn Ncol1 = new DataGridViewTextBoxColumn();
-                Ncol1.DataPropertyName = "S_NAZV";
-                Ncol1.Name = "S_NAZV";
-                Ncol1.HeaderText = "Проверяем опасные грузы:";
-                Ncol1.Width = 300;
-                Ncol1.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                DataGridViewColumn coll_S_NAZV = new DataGridViewTextBoxColumn();
+                coll_S_NAZV.DataPropertyName = "S_NAZV";
+                coll_S_NAZV.Name = "S_NAZV";
+                coll_S_NAZV.HeaderText = "Проверяем опасные грузы:";
+                coll_S_NAZV.Width = 300;
+                coll_S_NAZV.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
-                DataGridViewColumn Ncol4 = new DataGridViewTextBoxColumn();
-                Ncol4.DataPropertyName = "S_VID";
-                Ncol4.Name = "S_VID";
-                Ncol4.HeaderText = "Режим по позиции";
-                Ncol4.Width = 100;
+                DataGridViewColumn coll_S_VID = new DataGridViewTextBoxColumn();
+                coll_S_VID.DataPropertyName = "S_VID";
+                coll_S_VID.Name = "S_VID";
+                coll_S_VID.HeaderText = "Режим по позиции";
+                coll_S_VID.Width = 100;
 
-                dataGridView1.Columns.AddRange(new DataGridViewColumn[] { Ncol, Ncol1, Ncol4});
+                dataGridView1.Columns.AddRange(new DataGridViewColumn[] { coll_ID, coll_S_NAZV, coll_S_VID});
                 dataGridView1.DataSource = DataM.bsSpGrUs;
 
                 DataM.bsSpGr.Sort = "ID ASC";
@@ -253,17 +253,17 @@ namespace AdrTestFree
             string s;
             OleDbCommand cmd;
             int iid;
-            OleDbCommand ole2; object pRez; Exception e;
+            OleDbCommand cmdMax; object pRez;
             try {
                 // A new row gets max(ID) + 1, or 1 when the table is empty. If this query fails,
                 // nothing is saved.
                 if (OkNew) {
-                    ole2 = new OleDbCommand();
-                    ole2.Connection = DataM.oleDbConnect;
+                    cmdMax = new OleDbCommand();
+                    cmdMax.Connection = DataM.oleDbConnect;
                      try {
                         s = "Select max(ID) from SpGrUs";
-                        ole2.CommandText = s;
-                        pRez = ole2.ExecuteScalar();
+                        cmdMax.CommandText = s;
+                        pRez = cmdMax.ExecuteScalar();
                         if (pRez == DBNull.Value) iid=1;
                         else {
                             iid=(int)pRez;
@@ -271,9 +271,8 @@ namespace AdrTestFree
                         }
                     }
                      catch (Exception e1) {
-                        e = e1;
                         iid = -1;
-                        MessageBox.Show(e.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(e1.Message, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
                 }
@@ -323,8 +322,7 @@ namespace AdrTestFree
                 DataM.fReOpenSpGrUs(iid);
             }
             catch (Exception e1) {
-                e = e1;
-                MessageBox.Show(e.Message, "Ошибка сохранения", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(e1.Message, "Ошибка сохранения", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
@@ -335,8 +333,7 @@ namespace AdrTestFree
             }
         }
         private void contextMenuStrip1_Opening(object sender, CancelEventArgs e) {
-            System.Drawing.Point point = new System.Drawing.Point();
-            point = dataGridView1.PointToClient(Cursor.Position);
+            Point point = dataGridView1.PointToClient(Cursor.Position);
 
             DataGridView.HitTestInfo info = dataGridView1.HitTest(point.X, point.Y);
 
@@ -373,7 +370,7 @@ namespace AdrTestFree
         /// details button is shown.
         /// </summary>
         private void fItog() {
-            iRej = 100; int sKol = 0; int e;
+            iRej = 100; int sKol = 0; int iKoef;
             Ok1136 = false; OkLQ = false; OkE = false;
             foreach (DataRowView r1 in DataM.bsSpGrUs) {
 
@@ -394,12 +391,12 @@ namespace AdrTestFree
                     // Example: 30 at BKOL1336 = 50 gives 600, then 10 at 20 adds 500, and 1100 >
                     // 1000 switches the whole load to full ADR.
                     if (iRej == 1) {
-                        e = 10000;
-                        if ((int)r1.Row["BKOL1336"] == 20) e = 50;
-                        else if ((int)r1.Row["BKOL1336"] == 50) e = 20;
-                        else if ((int)r1.Row["BKOL1336"] == 333) e = 3;
-                        else if ((int)r1.Row["BKOL1336"] == 1000) e = 1;
-                        sKol += e * (int)r1.Row["KOL1336"];
+                        iKoef = 10000;
+                        if ((int)r1.Row["BKOL1336"] == 20) iKoef = 50;
+                        else if ((int)r1.Row["BKOL1336"] == 50) iKoef = 20;
+                        else if ((int)r1.Row["BKOL1336"] == 333) iKoef = 3;
+                        else if ((int)r1.Row["BKOL1336"] == 1000) iKoef = 1;
+                        sKol += iKoef * (int)r1.Row["KOL1336"];
                         if (sKol > 1000) {
                             iRej = 0;
                         }
