@@ -81,7 +81,7 @@ namespace AdrTestFree
                 coll_SINON.Name = "SINON";
                 coll_SINON.HeaderText = "Синонимы";
                 coll_SINON.Width = 250;
-                coll_NAZV.FillWeight = 100;
+                coll_SINON.FillWeight = 100;
 
                 DataGridViewTextBoxColumn coll_KLAS = new DataGridViewTextBoxColumn();
                 coll_KLAS.DataPropertyName = "KLAS";
