@@ -244,7 +244,7 @@ namespace AdrTestFree
                     else
                     {
                         //Специальные положения по текущему грузу
-                        fLoadSecPol();
+                        fLoadSpecPol();
                     };
                  
 
@@ -258,7 +258,7 @@ namespace AdrTestFree
         /// Collects up to six non-empty SPEC_POL codes of the current substance and prints the
         /// matching special provisions from bsSpSpecPol.
         /// </summary>
-        private void fLoadSecPol()
+        private void fLoadSpecPol()
         {
           string sp;
           List<string> l = new List<string>();
